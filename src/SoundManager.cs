@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class SoundManager : MonoBehaviour
+{
+
+	// Plays the click of a button.
+	public void playSound ()
+	{
+		GetComponent<AudioSource>().Play();
+	}
+}

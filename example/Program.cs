@@ -12,8 +12,8 @@ public static class Program
 		for (int i = 1; i < args.Length; i++)
 			Deliver(screen, args[i]);
 		foreach (string name in new[] { "Reward", "CurrentBucks", "TimeSpent" })
-			if (GameObject.Find(name) != null)
-				Console.WriteLine(name + ": " + GameObject.Find(name).GetComponent<Text>().text);
+			if (GameObject.Find(name) is GameObject shown)
+				Console.WriteLine(name + ": " + shown.GetComponent<Text>().text);
 		Console.WriteLine("Time scale: " + Time.timeScale + ", loaded level: " + Application.loadedLevel);
 		MainGameUIManager game = screen.GetComponent<MainGameUIManager>();
 		if (game != null)
